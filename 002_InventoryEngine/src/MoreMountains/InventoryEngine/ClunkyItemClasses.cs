@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace MoreMountains.InventoryEngine
+{
+	/// <summary>
+	/// Use this enum to categorize your item classes
+	/// </summary>
+	public enum ClunkyItemClasses  { Weapon, Consumables, TemporaryEffect, RareItem, SlotUnlocker, UselessToSell, QuestItem, Key, Map, BonusItem }
+}
