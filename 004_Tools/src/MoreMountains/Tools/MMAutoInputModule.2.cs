@@ -8,7 +8,7 @@ namespace MoreMountains.Tools
 	/// <summary>
 	/// Custom input module for GamePad-Keyboard compatible 2D games.
 	/// </summary>
-	public class MMAutoInputModule : MonoBehaviour
+	public partial class MMAutoInputModule : MonoBehaviour
 	{
 		protected IEnumerator Start()
 		{

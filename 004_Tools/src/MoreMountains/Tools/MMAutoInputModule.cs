@@ -7,7 +7,7 @@ namespace MoreMountains.Tools
 	/// <summary>
 	/// Declares no members, so attaching it adds no behaviour of its own.
 	/// </summary>
-	public class MMAutoInputModule : MonoBehaviour
+	public partial class MMAutoInputModule : MonoBehaviour
 	{
 	}
 }

@@ -7,7 +7,7 @@ namespace MoreMountains.Tools
 	/// <summary>
 	/// MMMovement contains useful static functions related to movement
 	/// </summary>
-	public static class MMMovement
+	public static partial class MMMovement
 	{
 		/// <summary>
 		/// Moves an object accessible in the transform passed in parameters

@@ -8,7 +8,7 @@ namespace MoreMountains.Tools
 	/// <summary>
 	/// An extension class to be able to move an object (not a rigidbody here) in multiple ways to reach a specific destination
 	/// </summary>
-	public static class MMMovement 
+	public static partial class MMMovement 
 	{
 		/// <summary>
 		/// A coroutine used to move a transform from its initial position to the one passed in parameters (vectors) in the specified time, using translate.

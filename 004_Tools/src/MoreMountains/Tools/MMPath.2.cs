@@ -4,11 +4,10 @@ using System.Collections.Generic;
 
 namespace MoreMountains.Tools
 {	
-	[AddComponentMenu("More Mountains/Tools/Movement/MMPath")]
 	/// <summary>
 	/// Add to a path GameObject and move it in your scene, it'll take care of interpolating along its path
 	/// </summary>
-	public class MMPath : MonoBehaviour
+	public partial class MMPath : MonoBehaviour
 	{
 		/// The list of path elements to use to generate the path
 		public List<MMPathMovementElement> PathElements;

@@ -8,7 +8,7 @@ namespace MoreMountains.Tools
 	/// Add this component to an empty game object and it'll be turned into a path. 
 	/// </summary>
     [AddComponentMenu("More Mountains/Tools/Movement/MMPath")] 
-	public class MMPath : MonoBehaviour
+	public partial class MMPath : MonoBehaviour
 	{
 		/// Returns the enumerated position of the point of the path
 		/// <returns>The enumerator.</returns>

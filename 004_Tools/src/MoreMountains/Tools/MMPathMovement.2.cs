@@ -5,12 +5,11 @@ using System.Collections.Generic;
 
 namespace MoreMountains.Tools
 {	
-	[AddComponentMenu("More Mountains/Tools/Movement/MMPathMovement")]
 	[RequireComponent(typeof(MMPath))]
 	/// <summary>
 	/// Add this component to any object to make it move along a path, as you previously defined with gizmos
 	/// </summary>
-	public class MMPathMovement : MonoBehaviour 
+	public partial class MMPathMovement : MonoBehaviour 
 	{
 		/// the possible movement loop patterns :
 		/// Once : path is done once, and the object stops right at the end

@@ -8,7 +8,7 @@ namespace MoreMountains.Tools
 	/// An extension class to add to any object and allow it to follow a path
 	/// </summary>
     [AddComponentMenu("More Mountains/Tools/Movement/MMPathMovement")] 
-	public class MMPathMovement : MonoBehaviour
+	public partial class MMPathMovement : MonoBehaviour
 	{
 		/// <summary>
 		/// Follows a path
