@@ -228,13 +228,15 @@ namespace UnityEngine
 			if (target is GameObject go)
 			{
 				foreach (Transform child in go.transform.m_Children.ToList()) { DestroyNow(child.gameObject); }
-				foreach (Component component in go.m_Components.ToList()) { DestroyNow(component); }
+				foreach (Component component in go.m_Components.Where(c => !(c is Transform)).ToList()) { DestroyNow(component); }
+				go.transform.m_Destroyed = true;
+				s_Objects.Remove(go.transform);
 				if (go.transform.m_Parent != null) { go.transform.m_Parent.m_Children.Remove(go.transform); }
 				s_Roots.Remove(go);
 			}
 			else if (target is Component component)
 			{
-				if (component is Transform && !component.gameObject.m_Destroyed && component.gameObject.m_Components.Contains(component))
+				if (component is Transform)
 				{
 					DestroyNow(component.gameObject);
 					return;

@@ -6,9 +6,11 @@ using MoreMountains.Tools;
 namespace MoreMountains.Tools
 {
     /// <summary>
-    /// A MonoBehaviour with no members, so it adds only its type.
+    /// Holds the curves a tween can follow.
     /// </summary>
     public class MMTween : MonoBehaviour
     {
+        /// the curves a tween can follow
+        public enum MMTweenCurve { LinearTween, EaseOutCubic }
     }
 }

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace MoreMountains.TopDownEngine
+{
+	/// <summary>
+	/// The health of a character.
+	/// </summary>
+	public class Health : MonoBehaviour
+	{
+	}
+}
