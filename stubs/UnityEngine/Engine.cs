@@ -26,7 +26,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, Action> s_SceneBuilders = new Dictionary<string, Action>();
 		internal static string s_PressedButton;
 		static readonly Dictionary<(Type, string), MethodInfo> s_Messages = new Dictionary<(Type, string), MethodInfo>();
-		static readonly FrameContext s_Context = new FrameContext();
+		static FrameContext s_Context = new FrameContext();
 
 		/// <summary>Every line the scripts logged, as "Log: …", "Warning: …" or "Error: …".</summary>
 		public static readonly List<string> Log = new List<string>();
@@ -49,6 +49,7 @@ namespace UnityEngine
 			s_DestroyQueue.Clear();
 			s_Operations.Clear();
 			s_SceneBuilders.Clear();
+			s_Context = new FrameContext();
 			Log.Clear();
 			Played.Clear();
 			FrameCount = 0;
