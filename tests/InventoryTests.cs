@@ -77,7 +77,6 @@ public class InventoryTests : EngineTest, MMEventListener<MMInventoryEvent>, Sys
 
 		// The key item is selected; Consumable hides it and the selection goes to slot 1.
 		EventSystem.current.SetSelectedGameObject(slots[3].gameObject);
-		Assert.Same(content[3], _events.Last().EventItem);
 		consumable.onClick.Invoke();
 		Engine.Step();
 		Assert.Equal(new[] { 1, 4 }, section.GetComponentsInChildren<InventorySlot>().Select(s => s.Index));

@@ -1,4 +1,3 @@
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace MoreMountains.InventoryEngine
@@ -10,15 +9,5 @@ namespace MoreMountains.InventoryEngine
 	{
 		public InventoryDisplay ParentInventoryDisplay;
 		public int Index;
-
-		/// <summary>
-		/// Selecting the slot raises ItemSelected for the item it shows (null for an empty slot).
-		/// </summary>
-		public override void OnSelect(BaseEventData eventData)
-		{
-			base.OnSelect(eventData);
-			InventoryItem item = ParentInventoryDisplay.TargetInventory.Content[Index];
-			MMInventoryEvent.Trigger(MMInventoryEventType.ItemSelected, this, ParentInventoryDisplay.TargetInventoryName, item, 0, Index, ParentInventoryDisplay.PlayerID, ItemSourceType.None);
-		}
 	}
 }
