@@ -88,6 +88,8 @@ namespace UnityEngine.UI
 	{
 		float m_FillAmount = 1f;
 
+		public Color color { get; set; } = Color.white;
+
 		/// <summary>Kept within 0 to 1.</summary>
 		public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
 	}
