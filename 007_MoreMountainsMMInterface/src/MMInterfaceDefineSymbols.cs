@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEditor;
 
 namespace MoreMountains.MMInterface
@@ -9,8 +11,18 @@ namespace MoreMountains.MMInterface
 	public class MMInterfaceDefineSymbols
 	{
 		/// <summary>
-		/// Only declares the symbol list; nothing here adds it to project settings itself.
+		/// The symbols that the static constructor adds to the project's define symbols.
 		/// </summary>
 		public static readonly string[] Symbols = new string[] { "MM_INTERFACE" };
+
+		/// <summary>
+		/// On editor load, adds each missing symbol to those of the selected build target group, keeping the ones already there.
+		/// </summary>
+		static MMInterfaceDefineSymbols()
+		{
+			BuildTargetGroup group = EditorUserBuildSettings.selectedBuildTargetGroup;
+			string[] current = PlayerSettings.GetScriptingDefineSymbolsForGroup(group).Split(';', StringSplitOptions.RemoveEmptyEntries);
+			PlayerSettings.SetScriptingDefineSymbolsForGroup(group, string.Join(";", current.Concat(Symbols.Except(current))));
+		}
 	}
 }

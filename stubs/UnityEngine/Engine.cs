@@ -117,9 +117,10 @@ namespace UnityEngine
 
 		public static void MoveMouse(Vector3 position) { Input.mousePosition = position; }
 
-		/// <summary>Reports that two 2D colliders touched: both objects get OnTriggerEnter2D with the other's collider.</summary>
+		/// <summary>Reports that two 2D colliders touched: both objects get OnTriggerEnter2D with the other's collider; a disabled collider or inactive object touches nothing.</summary>
 		public static void TriggerContact2D(Collider2D first, Collider2D second)
 		{
+			if (!first.isActiveAndEnabled || !second.isActiveAndEnabled) { return; }
 			foreach (MonoBehaviour behaviour in first.GetComponents<MonoBehaviour>()) { if (behaviour.m_Live) { Send(behaviour, "OnTriggerEnter2D", second); } }
 			foreach (MonoBehaviour behaviour in second.GetComponents<MonoBehaviour>()) { if (behaviour.m_Live) { Send(behaviour, "OnTriggerEnter2D", first); } }
 		}

@@ -13,7 +13,7 @@ namespace MoreMountains.Feedbacks
         {
             // The name is kept as given; an empty string is accepted.
             ConditionEnum = conditionBoolean;
-            Hidden = true;
+            Hidden = hideInInspector;
         }
     }
 }
