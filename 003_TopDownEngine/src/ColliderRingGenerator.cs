@@ -26,14 +26,13 @@ public class ColliderRingGenerator : MonoBehaviour
             float angle = angleStep * i * Mathf.Deg2Rad;
             float x = Mathf.Cos(angle) * outerRadius;
             float z = Mathf.Sin(angle) * outerRadius;
-            // The x and z values are relative to the object, but y copies the world height, so a
-            // raised object gets its mesh raised a second time.
-            vertices[i] = new Vector3(x, transform.position.y, z);
+            // Mesh vertices are relative to the object, so the ring lies at local height 0.
+            vertices[i] = new Vector3(x, 0f, z);
 
             // Generate inner vertices
             float innerX = Mathf.Cos(angle) * innerRadius;
             float innerZ = Mathf.Sin(angle) * innerRadius;
-            vertices[numberOfSides + i] = new Vector3(innerX, transform.position.y, innerZ);
+            vertices[numberOfSides + i] = new Vector3(innerX, 0f, innerZ);
         }
 
         // Create the mesh for the mesh collider
@@ -57,28 +56,27 @@ public class ColliderRingGenerator : MonoBehaviour
         int numTriangles = (sides) * 2 * 6; // Calculate the total number of triangle indices needed
         int[] triangles = new int[numTriangles];
 
-        // The loop stops at sides-1, so no segment joins the last vertex back to vertex 0, and the
-        // slots left over for it stay at zero.
-        for (int i = 0; i < sides - 1; i++)
+        // The last segment wraps around, joining the last vertex back to vertex 0.
+        for (int i = 0; i < sides; i++)
         {
             // Forward order for one face of the segment
             triangles[i * 6] = i;
             triangles[i * 6 + 1] = sides + i;
-            triangles[i * 6 + 2] = i + 1;
+            triangles[i * 6 + 2] = (i + 1) % sides;
 
-            triangles[i * 6 + 3] = i + 1;
+            triangles[i * 6 + 3] = (i + 1) % sides;
             triangles[i * 6 + 4] = sides + i;
-            triangles[i * 6 + 5] = sides + i + 1;
+            triangles[i * 6 + 5] = sides + (i + 1) % sides;
 
             // Reversed order for the opposite face of the segment
             int index = sides * 6 + i * 6;
-            triangles[index] = i + 1;
+            triangles[index] = (i + 1) % sides;
             triangles[index + 1] = sides + i;
             triangles[index + 2] = i;
 
-            triangles[index + 3] = sides + i + 1;
+            triangles[index + 3] = sides + (i + 1) % sides;
             triangles[index + 4] = sides + i;
-            triangles[index + 5] = i + 1;
+            triangles[index + 5] = (i + 1) % sides;
         }
 
         return triangles;

@@ -109,9 +109,9 @@ namespace MoreMountains.TopDownEngine
         // Update is called once per frame
         public void Update()
         {
-            // GetKey is true on every held frame, so holding Escape can run delayTrigger many
-            // times and play the pop feedback twice each time.
-            if (Input.GetKey(KeyCode.Escape))
+            // GetKeyDown is true on the frame of the press only, so holding Escape runs delayTrigger
+            // once, and the pop feedback plays twice: here and in delayTrigger.
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
                 if (PlayerCharacter.MovementState.CurrentState != CharacterStates.MovementStates.Idle)
                 {
