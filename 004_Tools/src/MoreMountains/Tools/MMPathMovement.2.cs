@@ -77,13 +77,16 @@ namespace MoreMountains.Tools
 			{				
 				return;
 			}	
+			// the path is laid out from where the object stands when it is first set up; a restart keeps that start
+			if (_path==null)
+			{
+				_initialPosition=transform.position;
+			}
 			_path = GetComponent<MMPath>();
 			if (_path==null)
 			{
 				return;
 			}
-			// we use the position of the object as the initial position
-			_initialPosition=transform.position;
 			// A fresh enumerator restarts interpolation from the first segment.
 			_coroutine = _path.InterpolatedPoints;	
 			// Index 1 is the first destination, since the object starts on element 0.
@@ -97,7 +100,7 @@ namespace MoreMountains.Tools
 				if (_path.PathElements.Count > 1)
 				{
 					_currentElement = _path.PathElements[0];
-					_newPosition = transform.TransformPoint(_currentElement.PathPosition);
+					_newPosition = _initialPosition + _currentElement.PathPosition;
 					transform.position = _newPosition;					
 				}
 				else
@@ -110,10 +113,8 @@ namespace MoreMountains.Tools
 			}
 			else
 			{
-				// Other modes snap to the first interpolated point, which is element 0 in world
-				// space.
-				_coroutine.MoveNext();
-				_newPosition=_coroutine.Current;					
+				// Other modes snap to the first point, element 0 laid out from the start.
+				_newPosition = _initialPosition + _path.PathElements[0].PathPosition;
 				transform.position = _newPosition;
 			}
 			
@@ -144,9 +145,8 @@ namespace MoreMountains.Tools
 		protected virtual void PrepareNextMove()
 		{
 			_currentElement = _path.PathElements[_currentIndex];
-			// The offset and start position are added to the converted point, so a path not at the
-			// world origin is shifted by that amount again.
-			Vector3 nextPosition = _path.transform.TransformPoint(_path.PathElements[_currentIndex].PathPosition ) + PositionOffset + _initialPosition;
+			// Each target is laid out from the start, as the first point is, and shifted by the offset.
+			Vector3 nextPosition = _initialPosition + _path.PathElements[_currentIndex].PathPosition + PositionOffset;
 			
 			// we initialize our speed and duration for the next move
 			remainingStepDuration = _currentElement.TravelTime;
@@ -255,9 +255,8 @@ namespace MoreMountains.Tools
 							break;
 						
 						case MovementType.Random:
-							// Random re-runs initialization, but the flag is still set, so it
-							// returns early and the next step targets the same last index.
-							InitializePath();
+							// Random moves on to an element of the path picked at random.
+							_currentIndex = _path.PathElements.IndexOf(_path.GetRandomPathElement());
 							this.PrepareNextMove();
 							break;
 					}

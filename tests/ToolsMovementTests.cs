@@ -1,0 +1,163 @@
+using System.Collections.Generic;
+using System.Linq;
+using MoreMountains.Tools;
+using UnityEngine;
+using Xunit;
+
+public class ToolsMovementTests : EngineTest
+{
+	static void Near(Vector3 expected, Vector3 actual)
+	{
+		Assert.True((expected - actual).magnitude < 1e-3f, expected + " != " + actual);
+	}
+
+	/// <summary>True when the straight move from a to b goes through the point.</summary>
+	static bool Through(Vector3 a, Vector3 b, Vector3 point)
+	{
+		return System.Math.Abs(Vector3.Distance(a, point) + Vector3.Distance(point, b) - Vector3.Distance(a, b)) < 1e-3f;
+	}
+
+	static List<MMPathMovementElement> Elements(bool loop = false)
+	{
+		return new List<MMPathMovementElement>
+		{
+			new MMPathMovementElement { PathPosition = new Vector3(0, 0, 0) },
+			new MMPathMovementElement { PathPosition = new Vector3(4, 0, 0) },
+			new MMPathMovementElement { PathPosition = new Vector3(4, 4, 0), Loop = loop },
+		};
+	}
+
+	[Fact]
+	public void MovementCoroutinesMoveTheTransform()
+	{
+		GameObject runner = Build("Runner", typeof(MonoBehaviour));
+		runner.SetActive(true);
+		var host = runner.GetComponent<MonoBehaviour>();
+		Transform moved = new GameObject("Moved").transform;
+
+		// 1.5 s at 1/32 s a frame: 50 fiftieths, from (0,0,0) to (5,0,0).
+		host.StartCoroutine(MMMovement.MoveFromTo(moved, Vector3.zero, new Vector3(5, 0, 0), 1.5f));
+		Engine.Run(2f, 1f / 32f);
+		Near(new Vector3(5, 0, 0), moved.position);
+
+		// A fiftieth of the remaining gap, 50 times.
+		host.StartCoroutine(MMMovement.MoveTo(moved, new Vector3(15, 0, 0), 1.5f));
+		Engine.Run(2f, 1f / 32f);
+		Near(new Vector3(15 - 10 * (float)System.Math.Pow(0.98, 50), 0, 0), moved.position);
+
+		moved.position = new Vector3(3, 1, 0);
+		host.StartCoroutine(MMMovement.Shiver(moved, 0.1f, 1.5f));
+		Engine.Run(2f, 1f / 32f);
+		Assert.True(moved.position.z != 0f && System.Math.Abs(moved.position.z) <= 5f);
+		Assert.Equal(3f, moved.position.x);
+		Assert.Equal(1f, moved.position.y);
+		float z = moved.position.z;
+		Engine.Step();
+		Assert.Equal(z, moved.position.z);
+
+		// The first call counts the frame before it; x and z are put to 0.
+		Engine.Step(0.25f);
+		host.StartCoroutine(MMMovement.MoveTransformAlongCurve(moved, new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 8)), 1f));
+		Near(new Vector3(0, 2, 0), moved.position);
+		Engine.Run(0.5f, 0.25f);
+		Near(new Vector3(0, 6, 0), moved.position);
+		Engine.Run(1f, 0.25f);
+		Near(new Vector3(0, 8, 0), moved.position);
+
+		MMMovement.MoveTransformToDestination(moved, new Vector3(0, 18, 0), 0.1f);
+		Near(new Vector3(0, 9, 0), moved.position);
+		MMMovement.MoveTransformToDestination(moved, new Vector3(0, 18, 0), 1f);
+		Near(new Vector3(0, 18, 0), moved.position);
+	}
+
+	[Fact]
+	public void PathPointsAndNextElements()
+	{
+		GameObject go = Build("Path", typeof(MMPath));
+		go.transform.position = new Vector3(1, 0, 0);
+		MMPath path = go.GetComponent<MMPath>();
+		path.PathElements = Elements(loop: true);
+		go.SetActive(true);
+		Engine.Step(0.5f);
+
+		// Travel time 1 at 0.5 s a frame: each segment gives its start twice, its middle and its end;
+		// the looping last element ends on the first point.
+		var points = new List<Vector3>();
+		for (IEnumerator<Vector3> e = path.InterpolatedPoints; e.MoveNext();)
+		{
+			points.Add(e.Current);
+		}
+		Vector3[] expected = { new Vector3(1, 0, 0), new Vector3(1, 0, 0), new Vector3(3, 0, 0), new Vector3(5, 0, 0), new Vector3(5, 0, 0), new Vector3(5, 0, 0), new Vector3(5, 2, 0), new Vector3(1, 0, 0) };
+		Assert.Equal(expected.Length, points.Count);
+		for (int i = 0; i < expected.Length; i++)
+		{
+			Near(expected[i], points[i]);
+		}
+
+		List<MMPathMovementElement> elements = path.PathElements;
+		Assert.Same(elements[1], path.GetNextElementOnPathFrom(elements[0]));
+		Assert.Null(path.GetNextElementOnPathFrom(elements[2]));
+		Assert.Null(path.GetNextElementOnPathFrom(new MMPathMovementElement()));
+		Assert.Contains(path.GetNextElementOnPathFrom(null), elements);
+	}
+
+	static MMPathMovement Mover(MMPathMovement.MovementType type)
+	{
+		GameObject go = Build("Mover", typeof(MMPathMovement));
+		go.transform.position = new Vector3(10, 0, 0);
+		go.GetComponent<MMPath>().PathElements = Elements();
+		MMPathMovement mover = go.GetComponent<MMPathMovement>();
+		mover.Movement = type;
+		go.SetActive(true);
+		return mover;
+	}
+
+	[Fact]
+	public void PathMovementOnceLoopPingPongRandom()
+	{
+		// Once, Loop, PingPong, Random side by side, from (10,0,0); a step takes 1 s.
+		MMPathMovement[] movers = new[] { MMPathMovement.MovementType.Once, MMPathMovement.MovementType.Loop, MMPathMovement.MovementType.PingPong, MMPathMovement.MovementType.Random }.Select(Mover).ToArray();
+		Vector3 start = new Vector3(10, 0, 0);
+		var at = new List<Vector3[]>();
+		var targets = new List<MMPathMovementElement[]>();
+		for (int second = 0; second <= 8; second++)
+		{
+			if (second > 0)
+			{
+				Engine.Run(1f, 0.25f);
+			}
+			at.Add(movers.Select(m => m.transform.position).ToArray());
+			targets.Add(movers.Select(m => Get<MMPathMovementElement>(m, "_currentElement")).ToArray());
+		}
+
+		// Every step goes straight through its element laid out from the start (its pace may carry it
+		// past), but a loop's last step ends back on the start.
+		for (int i = 0; i < movers.Length; i++)
+		{
+			Near(start, at[0][i]);
+			for (int second = 0; second < (i == 0 ? 2 : 8); second++)
+			{
+				if (i == 1 && second % 2 == 1)
+				{
+					continue;
+				}
+				Assert.True(Through(at[second][i], at[second + 1][i], start + targets[second][i].PathPosition), "mover " + i + " step " + second);
+			}
+		}
+		List<MMPathMovementElement> elements = movers[2].GetComponent<MMPath>().PathElements;
+
+		Assert.False(movers[0].Moving);
+		Near(at[2][0], at[8][0]);
+		Near(start, at[2][1]);
+		Near(start, at[4][1]);
+		Near(start + new Vector3(4, 4, 0), at[2][2]);
+		Assert.Equal(new[] { elements[1], elements[2], elements[1], elements[0] }, targets.Take(4).Select(t => t[2]));
+		List<MMPathMovementElement> randomPath = movers[3].GetComponent<MMPath>().PathElements;
+		Assert.Contains(targets.Skip(2).Select(t => t[3]), t => t != randomPath[2]);
+		Assert.All(movers.Skip(1), m => Assert.True(m.Moving));
+
+		movers[1].StopMovement();
+		Engine.Step();
+		Near(at[8][1], movers[1].transform.position);
+	}
+}
