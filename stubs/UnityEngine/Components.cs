@@ -21,7 +21,6 @@ namespace UnityEngine
 		public void ResetTrigger(string name) { m_Bools[StringToHash(name)] = false; }
 		public void SetBool(string name, bool value) { SetBool(StringToHash(name), value); }
 		public void SetBool(int id, bool value) { m_Bools[id] = value; }
-		public bool GetBool(string name) { return m_Bools.TryGetValue(StringToHash(name), out bool value) && value; }
 	}
 
 	public class AudioClip : Object
@@ -65,20 +64,16 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip oneShot) { Engine.Played.Add((this, oneShot)); }
 	}
 
-	public enum ForceMode { Force = 0, Impulse = 1 }
+	public enum ForceMode { Impulse = 1 }
 
 	/// <summary>
-	/// Takes forces into its velocity; there is no simulation beyond that.
+	/// Takes impulses into its velocity, at a mass of 1; there is no simulation beyond that.
 	/// </summary>
 	public class Rigidbody : Component
 	{
-		public float mass { get; set; } = 1f;
 		public Vector3 velocity { get; set; }
 
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			velocity += mode == ForceMode.Impulse ? force / mass : force * (Time.deltaTime / mass);
-		}
+		public void AddForce(Vector3 force, ForceMode mode) { velocity += force; }
 	}
 
 	public class Collider : Component

@@ -1,5 +1,4 @@
 // Stand-in for the engine's Transform: the hierarchy, sibling order and local-to-world space.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,7 +6,7 @@ namespace UnityEngine
 	/// <summary>
 	/// Position, rotation and scale of an object, relative to its parent.
 	/// </summary>
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform m_Parent;
 		internal readonly List<Transform> m_Children = new List<Transform>();
@@ -19,8 +18,6 @@ namespace UnityEngine
 		public Transform parent { get { return m_Parent; } set { SetParent(value); } }
 
 		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
-
-		public int childCount { get { return m_Children.Count; } }
 
 		public Vector3 position
 		{
@@ -82,11 +79,5 @@ namespace UnityEngine
 				Engine.s_Roots.Add(gameObject);
 			}
 		}
-
-		public int GetSiblingIndex() { return m_Parent != null ? m_Parent.m_Children.IndexOf(this) : Engine.s_Roots.IndexOf(gameObject); }
-
-		public Transform GetChild(int index) { return m_Children[index]; }
-
-		public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
 	}
 }
