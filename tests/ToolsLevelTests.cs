@@ -9,27 +9,27 @@ using Xunit;
 
 public class ToolsLevelTests : EngineTest, MMEventListener<LoadingSceneManager.LoadingSceneEvent>, MMEventListener<MMFadeInEvent>, MMEventListener<MMFadeOutEvent>
 {
-	/// <summary>A scene object that runs the coroutines of the static helpers.</summary>
-	class Host : MonoBehaviour { }
-
 	readonly List<string> _events = new List<string>();
 
-	public void OnMMEvent(LoadingSceneManager.LoadingSceneEvent e) { _events.Add(e.Status + " " + e.SceneName + " in " + SceneManager.GetActiveScene().name); }
+	void MMEventListener<LoadingSceneManager.LoadingSceneEvent>.OnMMEvent(LoadingSceneManager.LoadingSceneEvent e) { _events.Add(e.Status + " " + e.SceneName + " in " + SceneManager.GetActiveScene().name); }
 
-	public void OnMMEvent(MMFadeInEvent e) { _events.Add("FadeIn"); }
+	void MMEventListener<MMFadeInEvent>.OnMMEvent(MMFadeInEvent e) { _events.Add("FadeIn"); }
 
-	public void OnMMEvent(MMFadeOutEvent e) { _events.Add("FadeOut"); }
+	void MMEventListener<MMFadeOutEvent>.OnMMEvent(MMFadeOutEvent e) { _events.Add("FadeOut"); }
 
 	static void SetStatic(string field, object value)
 	{
 		typeof(LoadingSceneManager).GetField(field, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, value);
 	}
 
-	static void StartHost(IEnumerator routine)
+	/// <summary>Asks the scene's level manager to go to Level2; the loading screen's state is put back first.</summary>
+	static void GotoLevel2()
 	{
-		GameObject go = Build("Host", typeof(Host));
+		SetStatic("_sceneToLoad", "");
+		SetStatic("waitingForSceneName", false);
+		GameObject go = Build("LevelManager", typeof(MoreMountains.TopDownEngine.LevelManager));
 		go.SetActive(true);
-		go.GetComponent<Host>().StartCoroutine(routine);
+		go.GetComponent<MoreMountains.TopDownEngine.LevelManager>().GotoLevel("Level2");
 	}
 
 	[Fact]
@@ -93,22 +93,23 @@ public class ToolsLevelTests : EngineTest, MMEventListener<LoadingSceneManager.L
 		try
 		{
 			FuryLevelTransitionMemoryCleaner.AggressiveCleanupEnabled = false;
-			StartHost(FuryLevelTransitionMemoryCleaner.CleanBeforeNextLevelLoad("off"));
+			GotoLevel2();
 			Engine.Step();
 			Assert.Equal(2, fonts[0].characterLookupTable.Count);
 			Assert.Empty(Engine.Log);
 
 			FuryLevelTransitionMemoryCleaner.AggressiveCleanupEnabled = true;
-			StartHost(FuryLevelTransitionMemoryCleaner.CleanBeforeNextLevelLoad("to level 2"));
+			GotoLevel2();
 			Engine.Run(2 / 60f);
 			Assert.Empty(fonts[0].characterTable);
 			Assert.Empty(fonts[0].characterLookupTable);
 			Assert.Equal(new uint[] { 65, 66 }, fonts[1].characterLookupTable);
-			Assert.StartsWith("Log: [MemoryCleanup] reason='to level 2' elapsedMs=", Assert.Single(Engine.Log));
+			Assert.StartsWith("Log: [MemoryCleanup] reason='GotoLevel' elapsedMs=", Assert.Single(Engine.Log));
 		}
 		finally
 		{
 			FuryLevelTransitionMemoryCleaner.AggressiveCleanupEnabled = true;
+			SetStatic("_sceneToLoad", "");
 		}
 	}
 
@@ -116,34 +117,34 @@ public class ToolsLevelTests : EngineTest, MMEventListener<LoadingSceneManager.L
 	public void PersistenceFlushRunsBeforeTheTransition()
 	{
 		var steps = new List<string>();
-		var exit = new GameObject("Exit");
-		IEnumerator Transition(string reason)
-		{
-			yield return LevelTransitionPersistenceBridge.RunFlushBeforeExit("Level2", reason, exit);
-			steps.Add("transition " + reason);
-		}
 		IEnumerator Flush(string destination, string reason, Object context)
 		{
 			steps.Add("flush " + destination + " " + reason + " " + context.name);
 			yield return new WaitForSeconds(0.5f);
-			steps.Add("flushed");
 		}
-
-		StartHost(Transition("none"));
-		Assert.Equal(new[] { "transition none" }, steps);
-		steps.Clear();
+		this.MMEventStartListening<LoadingSceneManager.LoadingSceneEvent>();
 		try
 		{
+			FuryLevelTransitionMemoryCleaner.AggressiveCleanupEnabled = false;
+			GotoLevel2();
+			Assert.Equal(new[] { "LoadStarted Level2 in SampleScene" }, _events);
+			Engine.Step();
+			_events.Clear();
+
 			LevelTransitionPersistenceBridge.FlushBeforeExit = Flush;
-			StartHost(Transition("exit"));
+			GotoLevel2();
 			Engine.Run(0.4f);
-			Assert.Equal(new[] { "flush Level2 exit Exit" }, steps);
+			Assert.Equal(new[] { "flush Level2 GotoLevel LevelManager" }, steps);
+			Assert.Empty(_events);
 			Engine.Run(0.2f);
-			Assert.Equal(new[] { "flush Level2 exit Exit", "flushed", "transition exit" }, steps);
+			Assert.Equal(new[] { "LoadStarted Level2 in LoadingScreenPoolParty" }, _events);
 		}
 		finally
 		{
+			this.MMEventStopListening<LoadingSceneManager.LoadingSceneEvent>();
 			LevelTransitionPersistenceBridge.FlushBeforeExit = null;
+			FuryLevelTransitionMemoryCleaner.AggressiveCleanupEnabled = true;
+			SetStatic("_sceneToLoad", "");
 		}
 	}
 }
