@@ -257,7 +257,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Copies an object with its whole hierarchy; references inside the copy point into the copy.</summary>
-		internal static Object Clone(Object original, Transform parent, Action<Transform> place, bool worldPositionStays)
+		internal static Object Clone(Object original, Transform parent, Action<Transform> place)
 		{
 			if (!(original is GameObject) && !(original is Component))
 			{
@@ -271,7 +271,7 @@ namespace UnityEngine
 			{
 				Remap(pair.Value, map);
 			}
-			if (parent != null) { copy.transform.SetParent(parent, worldPositionStays); }
+			if (parent != null) { copy.transform.SetParent(parent, false); }
 			place?.Invoke(copy.transform);
 			RefreshTree(copy);
 			return map[original];

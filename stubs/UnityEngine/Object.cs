@@ -62,14 +62,14 @@ namespace UnityEngine
 			if (go != null) { go.transform.root.gameObject.m_Scene = SceneManager.s_DontDestroyOnLoad; }
 		}
 
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null, false); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null); }
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			return (T)Engine.Clone(original, null, p => { p.position = position; p.rotation = rotation; }, false);
+			return (T)Engine.Clone(original, null, p => { p.position = position; p.rotation = rotation; });
 		}
 
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, parent, null, false); }
+		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, parent, null); }
 
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
 
@@ -110,13 +110,9 @@ namespace UnityEngine
 			Engine.s_Roots.Add(this);
 		}
 
-		internal GameObject(string name, bool active) : this(name) { m_ActiveSelf = active; }
-
 		public string tag { get; set; } = "Untagged";
 
 		public Transform transform { get { return m_Transform; } }
-
-		public GameObject gameObject { get { return this; } }
 
 		public Scene scene { get { return transform.root.gameObject.m_Scene; } }
 
@@ -184,8 +180,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
-
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 
 		/// <summary>Looks on this object, then up through its parents.</summary>
@@ -206,8 +200,6 @@ namespace UnityEngine
 			Collect(transform, includeInactive, result);
 			return result.ToArray();
 		}
-
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
 		static void Collect<T>(Transform node, bool includeInactive, List<T> result)
 		{
