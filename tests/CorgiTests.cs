@@ -91,6 +91,13 @@ public class CorgiTests : EngineTest
 		brain.Target.position = new Vector3(5, 0, 0);
 		Engine.Step();
 		Assert.True(character.IsFacingRight);
+
+		// A target directly above counts as faced: no turn, frame after frame.
+		brain.Target.position = new Vector3(0, 5, 0);
+		Engine.Step();
+		Assert.True(character.IsFacingRight);
+		Engine.Step();
+		Assert.True(character.IsFacingRight);
 	}
 
 	static VaccineTimer Timer(int start, int min, int overHeat, float interval)

@@ -11,12 +11,6 @@ public class ToolsMovementTests : EngineTest
 		Assert.True((expected - actual).magnitude < 1e-3f, expected + " != " + actual);
 	}
 
-	/// <summary>True when the straight move from a to b goes through the point.</summary>
-	static bool Through(Vector3 a, Vector3 b, Vector3 point)
-	{
-		return System.Math.Abs(Vector3.Distance(a, point) + Vector3.Distance(point, b) - Vector3.Distance(a, b)) < 1e-3f;
-	}
-
 	static List<MMPathMovementElement> Elements(bool loop = false)
 	{
 		return new List<MMPathMovementElement>
@@ -101,11 +95,11 @@ public class ToolsMovementTests : EngineTest
 		Assert.Contains(path.GetNextElementOnPathFrom(null), elements);
 	}
 
-	static MMPathMovement Mover(MMPathMovement.MovementType type)
+	static MMPathMovement Mover(MMPathMovement.MovementType type, List<MMPathMovementElement> elements = null)
 	{
 		GameObject go = Build("Mover", typeof(MMPathMovement));
 		go.transform.position = new Vector3(10, 0, 0);
-		go.GetComponent<MMPath>().PathElements = Elements();
+		go.GetComponent<MMPath>().PathElements = elements ?? Elements();
 		MMPathMovement mover = go.GetComponent<MMPathMovement>();
 		mover.Movement = type;
 		go.SetActive(true);
@@ -116,7 +110,7 @@ public class ToolsMovementTests : EngineTest
 	public void PathMovementOnceLoopPingPongRandom()
 	{
 		// Once, Loop, PingPong, Random side by side, from (10,0,0); a step takes 1 s.
-		MMPathMovement[] movers = new[] { MMPathMovement.MovementType.Once, MMPathMovement.MovementType.Loop, MMPathMovement.MovementType.PingPong, MMPathMovement.MovementType.Random }.Select(Mover).ToArray();
+		MMPathMovement[] movers = new[] { MMPathMovement.MovementType.Once, MMPathMovement.MovementType.Loop, MMPathMovement.MovementType.PingPong, MMPathMovement.MovementType.Random }.Select(type => Mover(type)).ToArray();
 		Vector3 start = new Vector3(10, 0, 0);
 		var at = new List<Vector3[]>();
 		var targets = new List<MMPathMovementElement[]>();
@@ -130,8 +124,8 @@ public class ToolsMovementTests : EngineTest
 			targets.Add(movers.Select(m => Get<MMPathMovementElement>(m, "_currentElement")).ToArray());
 		}
 
-		// Every step goes straight through its element laid out from the start (its pace may carry it
-		// past), but a loop's last step ends back on the start.
+		// Every step ends on its element laid out from the start, but a loop's last step ends back on
+		// the start.
 		for (int i = 0; i < movers.Length; i++)
 		{
 			Near(start, at[0][i]);
@@ -141,7 +135,7 @@ public class ToolsMovementTests : EngineTest
 				{
 					continue;
 				}
-				Assert.True(Through(at[second][i], at[second + 1][i], start + targets[second][i].PathPosition), "mover " + i + " step " + second);
+				Near(start + targets[second][i].PathPosition, at[second + 1][i]);
 			}
 		}
 		List<MMPathMovementElement> elements = movers[2].GetComponent<MMPath>().PathElements;
@@ -159,5 +153,26 @@ public class ToolsMovementTests : EngineTest
 		movers[1].StopMovement();
 		Engine.Step();
 		Near(at[8][1], movers[1].transform.position);
+
+		// At 60 frames a second too, Once stops right at the end.
+		MMPathMovement fast = Mover(MMPathMovement.MovementType.Once);
+		Engine.Run(3f, 1f / 60f);
+		Near(start + new Vector3(4, 4, 0), fast.transform.position);
+		Assert.False(fast.Moving);
+
+		// Two points, the second in Speed mode (4 units at speed 2, 2 s): Once stops on it, Loop starts
+		// again and PingPong comes back (1 s, the first point's travel time).
+		MMPathMovement[] twoPoints = new[] { MMPathMovement.MovementType.Once, MMPathMovement.MovementType.Loop, MMPathMovement.MovementType.PingPong }.Select(type => Mover(type, new List<MMPathMovementElement>
+		{
+			new MMPathMovementElement { PathPosition = new Vector3(0, 0, 0) },
+			new MMPathMovementElement { PathPosition = new Vector3(4, 0, 0), DurationMode = MMPathMovementElement.DurationModes.Speed, Speed = 2f },
+		})).ToArray();
+		Engine.Run(2f, 0.25f);
+		Near(start + new Vector3(4, 0, 0), twoPoints[0].transform.position);
+		Assert.False(twoPoints[0].Moving);
+		Engine.Run(1f, 0.25f);
+		Near(start + new Vector3(2, 0, 0), twoPoints[1].transform.position);
+		Near(start, twoPoints[2].transform.position);
+		Assert.True(twoPoints[1].Moving && twoPoints[2].Moving);
 	}
 }

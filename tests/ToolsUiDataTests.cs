@@ -29,6 +29,17 @@ public class ToolsUiDataTests : EngineTest
 		HealthBar(MMHealthBar.HealthBarTypes.Prefab);
 		Engine.Step();
 
+		// Boss mode on an Existing bar: the bar found by name is the bar in use, full, and hidden
+		// unless always visible.
+		MMProgressBar bossHP = Build("BossHP", typeof(MMProgressBar)).GetComponent<MMProgressBar>();
+		bossHP.BarProgress = 0.25f;
+		bossHP.gameObject.SetActive(true);
+		CustomMMHealthBar existingBoss = HealthBar(MMHealthBar.HealthBarTypes.Existing, b => { b.BOSShpBarMode = true; b.targetProgressBarName = "BossHP"; b.AlwaysVisible = false; });
+		Engine.Step();
+		Assert.Same(bossHP, Get<MMProgressBar>(existingBoss, "_progressBar"));
+		Assert.Equal(1f, bossHP.BarProgress);
+		Assert.False(bossHP.gameObject.activeSelf);
+
 		Image foreground = Get<MMProgressBar>(drawn, "_progressBar").ForegroundBar;
 		Assert.Equal(Color.white, foreground.color);
 		drawn.ColorChangeRed();

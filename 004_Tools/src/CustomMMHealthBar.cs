@@ -67,6 +67,20 @@ public class CustomMMHealthBar : MMHealthBar
             return;
         }
 
+        if (BOSShpBarMode)
+        {
+            // Find the MMProgressBar with the specified name, before an Existing bar takes it
+            MMProgressBar specialProgressBar = FindObjectsOfType<MMProgressBar>().FirstOrDefault(pb => pb.name == targetProgressBarName);
+            if (specialProgressBar != null)
+            {
+                TargetProgressBar = specialProgressBar;
+            }
+            else
+            {
+                Debug.LogWarning("TargetProgressBar with the specified name not found.");
+            }
+        }
+
         switch (HealthBarType)
         {
             case HealthBarTypes.Prefab:
@@ -91,20 +105,6 @@ public class CustomMMHealthBar : MMHealthBar
             case HealthBarTypes.Existing:
                 _progressBar = TargetProgressBar;
                 break;
-        }
-
-        if (BOSShpBarMode)
-        {
-            // Find the MMProgressBar with the specified name
-            MMProgressBar specialProgressBar = FindObjectsOfType<MMProgressBar>().FirstOrDefault(pb => pb.name == targetProgressBarName);
-            if (specialProgressBar != null)
-            {
-                TargetProgressBar = specialProgressBar;
-            }
-            else
-            {
-                Debug.LogWarning("TargetProgressBar with the specified name not found.");
-            }
         }
 
         if (AlwaysVisible == false)

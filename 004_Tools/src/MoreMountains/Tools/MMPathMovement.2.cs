@@ -176,8 +176,8 @@ namespace MoreMountains.Tools
 				{
 					if (_currentElement.DurationMode == MMPathMovementElement.DurationModes.Speed)
 					{
-						// In Speed mode the duration follows from the distance set when the step
-						// was prepared: 6 units at speed 2 gives 3 seconds.
+						// In Speed mode the duration follows from the distance still to go: 6 units
+						// at speed 2 gives 3 seconds.
 						remainingStepDuration=destinationDistance/_currentElement.Speed;
 					}
 				}
@@ -190,11 +190,12 @@ namespace MoreMountains.Tools
 				return;
 			}
 
-			// The distances cancel, leaving deltaTime*Speed*TimeMultiplier/remainingStepDuration
-			// as the fraction of the step covered this frame.
-			float movementSpeed = (destinationDistance/remainingStepDuration*Time.deltaTime*Speed*_currentElement.TimeMultiplier) / destinationDistance;
+			// The fraction of the distance still to go that is covered this frame, so the step
+			// ends on its point when its time is up.
+			float movementSpeed = Mathf.Clamp01(Time.deltaTime*Speed*_currentElement.TimeMultiplier/remainingStepDuration);
 
 			_newPosition = transform.position + (_diff * destinationDistance*movementSpeed);
+			destinationDistance -= destinationDistance*movementSpeed;
 			// Angle is unsigned, 0 to 180; a downward direction flips it below so the rotation
 			// covers the full circle.
 			_newZRotation = Vector3.Angle(_diff,Vector3.right);
@@ -228,13 +229,6 @@ namespace MoreMountains.Tools
 				}
 				else // if we've reached our path's last node
 				{
-					// With exactly two elements and no loop flag on the second, the object stops
-					// for every movement type.
-					if ((_path.PathElements.Count==2) && (_path.PathElements[1].Loop==false))
-					{
-						Moving=false;
-						return;
-					}
 					switch(Movement)
 					{						
 						case MovementType.Once:

@@ -55,10 +55,9 @@ namespace MoreMountains.CorgiEngine
 		/// <returns>A boolean indicating whether the character is facing the provided target.</returns>
 		private bool IsFacing(Transform target, Character character)
 		{
-			// Equal x positions satisfy neither test, so a target directly above or below counts
-			// as not faced and Face flips the character on every call.
-			return (character.IsFacingRight && character.transform.position.x < target.position.x) ||
-			       (!character.IsFacingRight && character.transform.position.x > target.position.x);
+			// A target directly above or below counts as faced, so the character keeps its facing.
+			return (character.IsFacingRight && character.transform.position.x <= target.position.x) ||
+			       (!character.IsFacingRight && character.transform.position.x >= target.position.x);
 		}
 
 		/// <summary>
