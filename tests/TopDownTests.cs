@@ -158,12 +158,12 @@ public class TopDownTests : EngineTest, MMEventListener<MMGameEvent>, IDisposabl
 		var movement = player.GetComponent<CharacterMovement>();
 		Engine.Step();
 
-		// Idle: refused, though the "Jump" event still goes out.
+		// Idle: refused, and no "Jump" event goes out.
 		Press(KeyCode.Space);
 		Release(KeyCode.Space);
 		Assert.Equal("Player", InputManager.Instance.CurrentMap);
 		Assert.False(bubble.activeSelf);
-		Assert.Equal(new[] { "Jump" }, _gameEvents);
+		Assert.Empty(_gameEvents);
 
 		character.MovementState.ChangeState(CharacterStates.MovementStates.Walking);
 		player.transform.position = new Vector3(3, 1, 0);
@@ -173,7 +173,7 @@ public class TopDownTests : EngineTest, MMEventListener<MMGameEvent>, IDisposabl
 		Assert.False(sprite.enabled);
 		Assert.True(bubble.activeSelf);
 		Assert.Equal(new Vector3(3, 1, 0), bubble.transform.position);
-		Assert.Equal(new[] { "Jump", "Jump" }, _gameEvents);
+		Assert.Equal(new[] { "Jump" }, _gameEvents);
 
 		// The bubble is swiped away; the character follows it when the bubble time is over.
 		bubble.transform.position = new Vector3(5, 2, 0);
@@ -189,6 +189,12 @@ public class TopDownTests : EngineTest, MMEventListener<MMGameEvent>, IDisposabl
 		Assert.Equal("Player", InputManager.Instance.CurrentMap);
 		Assert.Equal(1, popFeedbacks);
 
+		// Escape with no bubble out pops nothing.
+		Press(KeyCode.Escape);
+		Release(KeyCode.Escape);
+		Assert.Equal(new[] { "BubblePop" }, bubbles.BubbleAnimator.Triggers);
+		Assert.Equal(1, popFeedbacks);
+
 		// Escape held over several frames pops the next bubble early, once.
 		Release(KeyCode.Return);
 		Press(KeyCode.Space);
@@ -197,7 +203,7 @@ public class TopDownTests : EngineTest, MMEventListener<MMGameEvent>, IDisposabl
 		Engine.Run(0.1f);
 		StepUntilPopped(bubble);
 		Assert.Equal(new[] { "BubblePop", "BubblePop" }, bubbles.BubbleAnimator.Triggers);
-		Assert.Equal(3, popFeedbacks);
+		Assert.Equal(2, popFeedbacks);
 		Assert.Equal("Player", InputManager.Instance.CurrentMap);
 		Assert.DoesNotContain(Engine.Log, line => line.StartsWith("Error:"));
 	}

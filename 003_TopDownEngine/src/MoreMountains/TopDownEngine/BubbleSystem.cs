@@ -109,14 +109,12 @@ namespace MoreMountains.TopDownEngine
         // Update is called once per frame
         public void Update()
         {
-            // GetKeyDown is true on the frame of the press only, so holding Escape runs delayTrigger
-            // once, and the pop feedback plays twice: here and in delayTrigger.
-            if (Input.GetKeyDown(KeyCode.Escape))
+            // GetKeyDown is true on the frame of the press only, so holding Escape pops a bubble
+            // once; with no bubble out there is nothing to pop. delayTrigger plays the pop feedback.
+            if (Input.GetKeyDown(KeyCode.Escape) && BubbleObject.gameObject.activeSelf)
             {
                 if (PlayerCharacter.MovementState.CurrentState != CharacterStates.MovementStates.Idle)
                 {
-                    BubblePopFeedback?.PlayFeedbacks();
-
                     StopAllCoroutines();
         
                     delayTrigger();

@@ -87,17 +87,18 @@ namespace MoreMountains.TopDownEngine
 		/// </summary>
 		public virtual void JumpStart()
 		{
-			// The return value is ignored, so the feedback and the "Jump" event still play when an
-			// idle character is refused a bubble.
-			BubbleSystem.s_system.TryBubble();
+			// An idle character is refused a bubble, and then no feedback or "Jump" event plays.
+			if (!BubbleSystem.s_system.TryBubble())
+			{
+				return;
+			}
 
 			if (JumpStartFeedback != null)
 			{
 				JumpStartFeedback?.PlayFeedbacks(this.transform.position);
 			}
 			
-			// Other listeners get the "Jump" event on every start attempt that passes the
-			// conditions.
+			// Other listeners get the "Jump" event on every bubble that starts.
 			MMGameEvent.Trigger("Jump");
 		}
 		
