@@ -100,6 +100,19 @@ public class ToolsComponentTests : EngineTest
 		Assert.Equal(new[] { true, false }, colliders.Select(c => c.enabled));
 		Assert.Equal(new[] { false, true }, colliders2D.Select(c => c.enabled));
 
+		// A call while a disable is under way keeps things off until its own end, then gives each
+		// collider its state from before the first.
+		go.GetComponent<MMTriggerAndCollisionDisabler>().TemporarilyDisable(1f);
+		Engine.Run(0.5f, 0.25f);
+		go.GetComponent<MMTriggerAndCollisionDisabler>().TemporarilyDisable(1f);
+		Engine.Run(0.75f, 0.25f);
+		Assert.False(handler.enabled);
+		Assert.All(colliders, c => Assert.False(c.enabled));
+		Engine.Run(0.25f, 0.25f);
+		Assert.True(handler.enabled);
+		Assert.Equal(new[] { true, false }, colliders.Select(c => c.enabled));
+		Assert.Equal(new[] { false, true }, colliders2D.Select(c => c.enabled));
+
 		Object.DestroyImmediate(handler);
 		go.GetComponent<MMTriggerAndCollisionDisabler>().TemporarilyDisable(1f);
 		Assert.Single(Engine.Log, l => l.StartsWith("Warning: MMTriggerAndCollisionDisabler"));

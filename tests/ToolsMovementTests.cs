@@ -29,15 +29,19 @@ public class ToolsMovementTests : EngineTest
 		var host = runner.GetComponent<MonoBehaviour>();
 		Transform moved = new GameObject("Moved").transform;
 
-		// 1.5 s at 1/32 s a frame: 50 fiftieths, from (0,0,0) to (5,0,0).
+		// Halfway through its time the object is halfway, and it ends on the destination.
 		host.StartCoroutine(MMMovement.MoveFromTo(moved, Vector3.zero, new Vector3(5, 0, 0), 1.5f));
-		Engine.Run(2f, 1f / 32f);
+		Engine.Run(0.75f);
+		Near(new Vector3(2.5f, 0, 0), moved.position);
+		Engine.Run(1f);
 		Near(new Vector3(5, 0, 0), moved.position);
 
-		// A fiftieth of the remaining gap, 50 times.
+		// A turned object still heads for the destination, in world space.
+		moved.rotation = Quaternion.Euler(0, 0, 90);
 		host.StartCoroutine(MMMovement.MoveTo(moved, new Vector3(15, 0, 0), 1.5f));
 		Engine.Run(2f, 1f / 32f);
-		Near(new Vector3(15 - 10 * (float)System.Math.Pow(0.98, 50), 0, 0), moved.position);
+		Near(new Vector3(15, 0, 0), moved.position);
+		moved.rotation = Quaternion.identity;
 
 		moved.position = new Vector3(3, 1, 0);
 		host.StartCoroutine(MMMovement.Shiver(moved, 0.1f, 1.5f));
@@ -49,19 +53,20 @@ public class ToolsMovementTests : EngineTest
 		Engine.Step();
 		Assert.Equal(z, moved.position.z);
 
-		// The first call counts the frame before it; x and z are put to 0.
+		// The first call counts the frame before it; the curve lifts the object from its height, and x
+		// and z stay.
 		Engine.Step(0.25f);
 		host.StartCoroutine(MMMovement.MoveTransformAlongCurve(moved, new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 8)), 1f));
-		Near(new Vector3(0, 2, 0), moved.position);
+		Near(new Vector3(3, 3, z), moved.position);
 		Engine.Run(0.5f, 0.25f);
-		Near(new Vector3(0, 6, 0), moved.position);
+		Near(new Vector3(3, 7, z), moved.position);
 		Engine.Run(1f, 0.25f);
-		Near(new Vector3(0, 8, 0), moved.position);
+		Near(new Vector3(3, 9, z), moved.position);
 
-		MMMovement.MoveTransformToDestination(moved, new Vector3(0, 18, 0), 0.1f);
-		Near(new Vector3(0, 9, 0), moved.position);
-		MMMovement.MoveTransformToDestination(moved, new Vector3(0, 18, 0), 1f);
-		Near(new Vector3(0, 18, 0), moved.position);
+		MMMovement.MoveTransformToDestination(moved, new Vector3(3, 19, z), 0.1f);
+		Near(new Vector3(3, 10, z), moved.position);
+		MMMovement.MoveTransformToDestination(moved, new Vector3(3, 19, z), 1f);
+		Near(new Vector3(3, 19, z), moved.position);
 	}
 
 	[Fact]
@@ -174,5 +179,14 @@ public class ToolsMovementTests : EngineTest
 		Near(start + new Vector3(2, 0, 0), twoPoints[1].transform.position);
 		Near(start, twoPoints[2].transform.position);
 		Assert.True(twoPoints[1].Moving && twoPoints[2].Moving);
+
+		// A path of one point holds the object on it; a repeated point is a step that goes nowhere.
+		foreach (Vector3[] points in new[] { new[] { new Vector3(1, 0, 0) }, new[] { Vector3.zero, Vector3.zero, new Vector3(2, 0, 0) } })
+		{
+			MMPathMovement mover = Mover(MMPathMovement.MovementType.Once, points.Select(p => new MMPathMovementElement { PathPosition = p }).ToList());
+			Engine.Run(3f, 0.25f);
+			Near(start + points.Last(), mover.transform.position);
+		}
+		Assert.DoesNotContain(Engine.Log, line => line.StartsWith("Error:"));
 	}
 }

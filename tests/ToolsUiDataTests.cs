@@ -95,6 +95,12 @@ public class ToolsUiDataTests : EngineTest
 		Assert.Equal(revision + 4, AITargetConcealment.Revision);
 	}
 
+	[Serializable]
+	public class Purse
+	{
+		public int coins;
+	}
+
 	[Fact]
 	public void SaveDataRecordsAndDictionaryRoundTrip()
 	{
@@ -114,7 +120,7 @@ public class ToolsUiDataTests : EngineTest
 		Assert.False(data.send_zoho);
 		Assert.Equal("S1", data.save_id);
 
-		var save = new GameData(new Dictionary<string, object> { { "coins", 12 }, { "name", "Ann" } });
+		var save = new GameData(new Dictionary<string, object> { { "purse", new Purse { coins = 12 } }, { "bank", new Purse { coins = 300 } } });
 		Assert.Equal("No Email", save.email);
 		Assert.Equal(0, save.genderId);
 		PlayerPrefs.SetString("UserEmail", "a@b.c");
@@ -124,9 +130,9 @@ public class ToolsUiDataTests : EngineTest
 		Assert.Equal(2, save.genderId);
 
 		Dictionary<string, object> back = JsonUtility.FromJson<GameData>(JsonUtility.ToJson(save)).ToDictionary();
-		Assert.Equal(new[] { "coins", "name" }, back.Keys);
-		Assert.Equal("12", back["coins"].ToString());
-		Assert.Equal("Ann", back["name"].ToString());
+		Assert.Equal(new[] { "purse", "bank" }, back.Keys);
+		Assert.Equal(12, JsonUtility.FromJson<Purse>((string)back["purse"]).coins);
+		Assert.Equal(300, JsonUtility.FromJson<Purse>((string)back["bank"]).coins);
 		save.dateTime = " ";
 		Assert.Equal(DateTime.MinValue, save.GetParsedDate());
 	}

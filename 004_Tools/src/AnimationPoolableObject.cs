@@ -17,8 +17,8 @@ public class AnimationPoolableObject : MoreMountains.Tools.MMPoolableObject
 
             // Fires once when the remaining lifetime equals the die animation length, so the
             // animation ends as LifeTime runs out. Example: LifeTime 5, duration 1.5 triggers at
-            // 3.5 seconds.
-            if (timer >= LifeTime-dieAnimationDuration && !dieStart)
+            // 3.5 seconds. A LifeTime of 0 keeps the object on, so it never dies.
+            if (LifeTime > 0f && timer >= LifeTime-dieAnimationDuration && !dieStart)
             {
                 dieAnimation.SetTrigger(dieTrigger);
                 dieStart = true;

@@ -125,7 +125,12 @@ namespace UnityEngine
 		static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
 
 		public static string ToJson(object obj) { return obj == null ? "" : JsonSerializer.Serialize(obj, obj.GetType(), s_Options); }
-		public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, s_Options); }
+		/// <summary>As in the engine, the JSON goes into a new object of a type with fields: a plain object is refused.</summary>
+		public static T FromJson<T>(string json)
+		{
+			if (typeof(T) == typeof(object)) { throw new ArgumentException("JSON is read into a type with fields, not into a plain object."); }
+			return JsonSerializer.Deserialize<T>(json, s_Options);
+		}
 	}
 
 	public static class Resources

@@ -110,13 +110,17 @@ namespace MoreMountains.Tools
             return DateTime.Parse(dateTime);
         }
 
+        /// <summary>
+        /// Each key gets its value's JSON, which the caller reads back into the value's own type
+        /// with JsonUtility.FromJson: JsonUtility makes no plain object.
+        /// </summary>
         public Dictionary<string, object> ToDictionary()
         {
             Dictionary<string, object> dict = new Dictionary<string, object>();
 
             for (int i = 0; i < keys.Count; i++)
             {
-                dict[keys[i]] = JsonUtility.FromJson<object>(jsonValues[i]);
+                dict[keys[i]] = jsonValues[i];
             }
 
             return dict;

@@ -29,6 +29,7 @@ namespace MoreMountains.Tools
 
 			float journey = 0f;
 			float curvePercent = 0f;
+			float initialHeight = target.position.y;
 			Vector3 newPosition;
 
 			while (curvePercent < 1)
@@ -39,11 +40,11 @@ namespace MoreMountains.Tools
 				// frame.
 				curvePercent = journey / duration;
 
-				// Only the curve value is applied, to world Y; X and Z are forced to zero every
-				// frame, whatever the transform's start position.
-				newPosition.x = 0f;
-				newPosition.y = movementCurve.Evaluate(curvePercent);
-				newPosition.z = 0f;
+				// The curve value is added to the start height, in world Y; X and Z stay where the
+				// transform is.
+				newPosition.x = target.position.x;
+				newPosition.y = initialHeight + movementCurve.Evaluate(curvePercent);
+				newPosition.z = target.position.z;
 				target.position = newPosition;
 
 				yield return null;

@@ -11,7 +11,7 @@ namespace MoreMountains.Tools
 	public static partial class MMMovement 
 	{
 		/// <summary>
-		/// A coroutine used to move a transform from its initial position to the one passed in parameters (vectors) in the specified time, using translate.
+		/// A coroutine used to move a transform from its initial position to the one passed in parameters (vectors) in the specified time.
 		/// </summary>
 		/// <returns>The from to.</returns>
 		/// <param name="objectToMove">Object to move.</param>
@@ -31,16 +31,16 @@ namespace MoreMountains.Tools
 				// waits between frames.
 				if(objectToMove != null)
 				{
-				// Each frame moves a fixed fiftieth of the start-to-destination offset, so total
-				// distance follows frame count: 100 frames cover twice the offset.
-				objectToMove.Translate((destination-initialPosition)/50);
+				// The position follows the time gone by, in world space, whatever the frame rate or
+				// the object's rotation, and ends on the destination.
+				objectToMove.position = Vector3.Lerp(initialPosition, destination, journey < duration ? journey/duration : 1f);
 				}
 				yield return null;
 			}
 		}
 
 		/// <summary>
-		/// A coroutine to move a transform from its current position to the one passed as parameter (vector) in the specified time, using translate.
+		/// A coroutine to move a transform from its current position to the one passed as parameter (vector) in the specified time.
 		/// </summary>
 		/// <returns>The to.</returns>
 		/// <param name="objectToMove">Object to move.</param>
@@ -50,14 +50,14 @@ namespace MoreMountains.Tools
 		{
 			float journey=0;
 			float startTime=Time.time;        
+			Vector3 initialPosition=objectToMove.position;
 			while (journey <= duration)
 			{
 				journey = Time.time - startTime;        
 				if(objectToMove!=null)
 				{
-				// Steps a fiftieth of the remaining gap each frame, so motion slows near the
-				// destination: a gap of 10 gives a 0.2 step.
-				objectToMove.Translate((destination-objectToMove.transform.position)/50);
+				// As MoveFromTo, from where the object stood when the coroutine started.
+				objectToMove.position = Vector3.Lerp(initialPosition, destination, journey < duration ? journey/duration : 1f);
 				}				
 				yield return null;
 			}	

@@ -111,7 +111,7 @@ namespace MoreMountains.Tools
 					}
 				}
 			}
-			else
+			else if (_path.PathElements.Count > 0)
 			{
 				// Other modes snap to the first point, element 0 laid out from the start.
 				_newPosition = _initialPosition + _path.PathElements[0].PathPosition;
@@ -120,8 +120,9 @@ namespace MoreMountains.Tools
 			
 			initialized=true;
 			
-			// In edit mode only the start position is set; no step is prepared.
-			if (Application.isPlaying)
+			// In edit mode only the start position is set; no step is prepared, nor on a path
+			// with no second point to move to.
+			if (Application.isPlaying && _path.PathElements.Count > 1)
 			{
 				PrepareNextMove();
 			}
@@ -185,7 +186,8 @@ namespace MoreMountains.Tools
 			
 			
 			_originalZRotation = transform.rotation.eulerAngles.z;
-			if ((!Moving || (Time.deltaTime==0f)))
+			// With no step prepared there is nothing to move along.
+			if ((!Moving || (Time.deltaTime==0f) || (_currentElement==null)))
 			{
 				return;
 			}
