@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Plays the engine's part for the bubble scene of 001_part: builds the bubble and its sounds, swipes the
+/// Plays the engine's part for the bubble scene: builds the bubble and its sounds, swipes the
 /// mouse three times and prints what the scripts did.
 /// </summary>
 public static class Program
