@@ -20,7 +20,7 @@ public class BehaviorBoolWatcher : MonoBehaviour
 
     void Start()
     {
-        variable = behaviorTree.GetVariable<bool>((PropertyName)variableName);
+        variable = behaviorTree.GetVariable<bool>(variableName);
         if (variable != null)
         {
             // Seeding from the current value means a variable already true at start sends no start

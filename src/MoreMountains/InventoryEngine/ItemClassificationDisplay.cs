@@ -74,8 +74,7 @@ namespace MoreMountains.InventoryEngine
 		public static bool TryParse(string value, out ItemRarity rarity)
 		{
 			rarity = ItemRarity.Unspecified;
-			var normalized = Normalize(value);
-			switch (normalized)
+			switch (Normalize(value))
 			{
 				case "common":
 				case "comun":

@@ -44,7 +44,7 @@ namespace MoreMountains.Tools
             send_zoho = false;
             scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
             save_id = PlayerPrefs.GetString("saveId");
-            device = device = Application.platform.ToString();
+            device = Application.platform.ToString();
         }
     }
 

@@ -51,8 +51,7 @@ namespace MoreMountains.Tools
                         cooldownImage.fillAmount -= 1.0f / CountdownFrom * Time.deltaTime;
                     if(ReverseFillCountDown)
                     {
-                        var Interval = 1 / CountdownFrom;      
-                        cooldownImage.fillAmount += Interval * Time.deltaTime;
+                        cooldownImage.fillAmount += 1 / CountdownFrom * Time.deltaTime;
                     }
                         
                 }
@@ -68,8 +67,7 @@ namespace MoreMountains.Tools
                         cooldownImage.fillAmount -= 1.0f / CountdownFrom * Time.deltaTime;
                     if(ReverseFillCountDown)
                     {
-                        var Interval = 1 / CountdownFrom;      
-                        cooldownImage.fillAmount += Interval * Time.deltaTime;
+                        cooldownImage.fillAmount += 1 / CountdownFrom * Time.deltaTime;
                     }
                 }
             }

@@ -101,8 +101,7 @@ namespace MoreMountains.Tools
 			if ((index+1>length-1) || (index<0))
 				return null;
 			
-			MMPathMovementElement element = PathElements[index+1];
-			return element;		
+			return PathElements[index+1];
 		}
 		
 		/// <summary>

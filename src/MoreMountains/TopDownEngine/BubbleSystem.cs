@@ -74,8 +74,7 @@ namespace MoreMountains.TopDownEngine
             // A rotation UI is spawned each time and never destroyed here, so each bubble adds
             // another one.
             GameObject rotationUI = Instantiate(RotationUI, this.transform);
-            Vector3 rotationUIPosition = bubblePosition + new Vector3(0, 2, 0);
-            rotationUI.transform.position = rotationUIPosition;
+            rotationUI.transform.position = bubblePosition + new Vector3(0, 2, 0);
 
             // Polling Time.time each frame lets StopAllCoroutines cut the bubble short at any
             // point.

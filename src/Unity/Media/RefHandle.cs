@@ -27,7 +27,7 @@ namespace Unity.Media
         public void Dispose(bool disposing)
         {
             // Clears the target atomically; disposing twice leaves it null.
-            Interlocked.CompareExchange(ref m_Target, null, m_Target as T);
+            Interlocked.CompareExchange(ref m_Target, null, m_Target);
         }
 #pragma warning restore 0420
     }
